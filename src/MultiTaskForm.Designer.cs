@@ -344,6 +344,7 @@ namespace Obremex.Download
             this.dgvTask.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvTask.Size = new System.Drawing.Size(814, 223);
             this.dgvTask.TabIndex = 33;
+            this.dgvTask.ContextMenuStrip = this.menuAdd;
             // 
             // Index
             // 
@@ -565,6 +566,7 @@ namespace Obremex.Download
             this.tsmiTaskDelete.Name = "tsmiTaskDelete";
             this.tsmiTaskDelete.Size = new System.Drawing.Size(127, 22);
             this.tsmiTaskDelete.Text = "删除任务";
+            this.tsmiTaskDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // menuAdd
             // 

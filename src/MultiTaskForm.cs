@@ -444,6 +444,17 @@ namespace Obremex.Download
                     continue;
                 }
 
+                foreach (Set p in item.SelectedSets)
+                {
+                    //是否在列表中已经存在                           
+                    DataGridViewRow row = listDGVR.GetValue(p.Key);
+                    //不存在则添加
+                    if (row == null)
+                    {
+                        InsertDGVSet(site_row, dgvTask, p);
+                    }
+                }
+
                 switch (item.Status)
                 {
                     case SiteStatus.Plan:
@@ -466,17 +477,6 @@ namespace Obremex.Download
                     case SiteStatus.Detaching:
                     case SiteStatus.DetachOver:
                         {
-                            foreach (Set p in item.SelectedSets)
-                            {
-                                //是否在列表中已经存在                           
-                                DataGridViewRow row = listDGVR.GetValue(p.Key);
-                                //不存在则添加
-                                if (row == null)
-                                {
-                                    InsertDGVSet(site_row, dgvTask, p);
-                                }
-                            }
-
                             List<Set> subs = item.Sets.GetValueByGroup("0");
                             foreach (Set sub in subs)
                             {

@@ -1,0 +1,9 @@
+namespace Obremex.Download.Core
+{
+    public enum SetStatus
+    {
+        Plan,
+        DetachOver,
+        DownloadOver
+    }
+}

@@ -1,0 +1,10 @@
+namespace Obremex.Download.Core
+{
+    public enum TemplateType
+    {
+        System,
+        Program,
+        UserDefineEasy,
+        UserDefineExpert
+    }
+}
