@@ -104,41 +104,110 @@ namespace Obremex.Download.Tests
     /// </summary>
     public class Window : IDisposable
     {
-        public readonly MultiTaskForm Form;
+        public MultiTaskForm Form;
         public readonly List<string> Dialogs = new List<string>();
         public Func<Form, DialogResult> Answer = f => DialogResult.OK;
+        private readonly HashSet<Form> answering = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 50 };
 
         public Window(string appVersion = "Advance")
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            string site = AlbumSite.Instance.Url;
-            Obremex.CommonLib.App.Global.config.setValue("offical_website", site, false);
-            Obremex.CommonLib.App.Global.config.setValue("app_version", appVersion, false);
-            Obremex.CommonLib.App.Global.config.setValue("last_template", "", false);
-            Obremex.CommonLib.App.Global.config.setValue("download_path", @"\download", false);
-            Directory.CreateDirectory(Application.StartupPath + "/download");
-            Directory.Delete(Application.StartupPath + "/download", true);
+            Obremex.CommonLib.App.Config config = Obremex.CommonLib.App.Global.config;
+            config.setValue("offical_website", AlbumSite.Instance.Url, false);
+            config.setValue("app_version", appVersion, false);
+            config.setValue("download_path", @"\download", false);
+            foreach (string key in new[] { "last_template", "last_url", "compiled_album_mode", "expert_set_rule", "expert_image_rule", "music_play_finish", "auto_shutdown_computer" })
+            {
+                config.setValue(key, "", false);
+            }
+            foreach (string dir in new[] { "download", "log" })
+            {
+                if (Directory.Exists(Path(dir)))
+                {
+                    Directory.Delete(Path(dir), true);
+                }
+            }
+            File.Delete(Path("config/system.config"));
+            // each dialog is answered from its own queue, so that a dialog it opens is answered too
             watcher.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f != Form && f.Visible)
+                    if (f != Form && f.Visible && answering.Add(f))
                     {
-                        Dialogs.Add(f.GetType().Name + ":" + f.Text);
-                        f.DialogResult = Answer(f);
+                        Dialogs.Add(f.GetType().Name);
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            DialogResult r = Answer(f);
+                            if (r != DialogResult.None)
+                            {
+                                f.DialogResult = r;
+                            }
+                            answering.Remove(f);
+                        }));
                     }
                 }
             };
             watcher.Start();
-            Form = new MultiTaskForm();
-            Form.Show();
-            Pump(200);
+            // Mono's WebBrowser, which has no engine here, now and then throws in the window's Load: start it again
+            Exception loadError = null;
+            ThreadExceptionEventHandler onError = (s, e) => loadError = e.Exception;
+            Application.ThreadException += onError;
+            do
+            {
+                loadError = null;
+                Form = new MultiTaskForm();
+                Form.Show();
+                Pump(200);
+                if (loadError != null)
+                {
+                    Form.Dispose();
+                }
+            }
+            while (loadError != null);
+            Application.ThreadException -= onError;
+        }
+
+        public static string Path(string name)
+        {
+            return System.IO.Path.Combine(Application.StartupPath, name);
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>
+        /// Presses the dialog's OK (its AcceptButton), as the user would.
+        /// </summary>
+        public static DialogResult Ok(Form f)
+        {
+            ((IButtonControl)f.AcceptButton).PerformClick();
+            return DialogResult.None;
+        }
+
+        /// <summary>
+        /// Picks a template, types an address and presses 下载, then waits for the end of the run.
+        /// </summary>
+        public void Download(string template, string url)
+        {
+            ComboBox templates = Get<ComboBox>("cbxTemplate");
+            templates.SelectedItem = templates.Items.Cast<Obremex.Download.Core.Template>().First(t => t.Name == template);
+            Get<TextBox>("tbxUrl").Text = url;
+            Click("btnBegin_Click");
+            WaitOver();
+        }
+
+        public string Cell(int row, int column)
+        {
+            return (string)Get<DataGridView>("dgvTask").Rows[row].Cells[column].Value;
         }
 
         public T Get<T>(string name)
         {
-            return (T)typeof(MultiTaskForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return Field<T>(Form, name);
         }
 
         public object Call(string name, params object[] args)
@@ -185,6 +254,7 @@ namespace Obremex.Download.Tests
             GatherManager.Instance.Status = GatherStatus.None;
             GatherManager.Instance.Clear();
             watcher.Stop();
+            Form.Close();
             Form.Dispose();
         }
     }
