@@ -74,8 +74,8 @@ namespace Obremex.Download.Tests
         public void RunEndPlaysMusicAndShutsDownWhenSet()
         {
             string cmdLog = Path.GetTempFileName();
-            Environment.SetEnvironmentVariable("CMD_EXE_LOG", cmdLog);
-            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Window.Path("../../../../stubs/bin")) + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("STUBS_LOG", cmdLog);
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Window.Path("../../../../stubs/host")) + ":" + Environment.GetEnvironmentVariable("PATH"));
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(output);

@@ -16,7 +16,6 @@ namespace Obremex.CommonLib.Net
                     string dir = Path.GetDirectoryName(Path.GetFullPath(path));
                     if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
                     HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-                    req.Proxy = WebRequest.DefaultWebProxy;
                     req.Timeout = 30000;
                     req.ReadWriteTimeout = 30000;
                     using (WebResponse resp = req.GetResponse())
@@ -31,13 +30,7 @@ namespace Obremex.CommonLib.Net
                 {
                 }
             }
-            try
-            {
-                if (File.Exists(path)) File.Delete(path);
-            }
-            catch (Exception)
-            {
-            }
+            File.Delete(path);
             return false;
         }
     }
