@@ -26,6 +26,8 @@ namespace Obremex.Download.Core
         public int FinishedCount;
         public int FailedCount;
         public int FilterCount;
+        // 输入页面的 HTML，页面本身就是专辑时分解不再重复读取
+        private string startHtml;
 
         public Site(Template template)
         {
@@ -88,7 +90,7 @@ namespace Obremex.Download.Core
         /// </summary>
         public List<Set> Spider()
         {
-            string html = PageRequest.GetHtml(StartUrl);
+            string html = startHtml = PageRequest.GetHtml(StartUrl);
             Name = HtmlHelper.GetTitle(html);
 
             List<Set> sets = new List<Set>();
@@ -111,7 +113,7 @@ namespace Obremex.Download.Core
         /// </summary>
         public void Detach(Set set, string folder)
         {
-            string html = PageRequest.GetHtml(set.Url);
+            string html = set.Url == StartUrl ? startHtml : PageRequest.GetHtml(set.Url);
             if (string.IsNullOrEmpty(set.Name))
             {
                 set.Name = HtmlHelper.GetTitle(html);

@@ -136,9 +136,10 @@ namespace Obremex.Download.Engine
                 }
 
                 site.Status = SiteStatus.Detaching;
+                string folder = DownloadFolder();
                 foreach (Set set in site.SelectedSets)
                 {
-                    site.Detach(set, DownloadFolder());
+                    site.Detach(set, folder);
                     PlanCount += set.PlanCount;
                     site.Sets.Add(set.Key, set, "0");
                 }
