@@ -683,6 +683,7 @@ namespace Obremex.Download
                 return;
             }
 
+            if (dir.StartsWith(@"\")) dir = Application.StartupPath + dir;
             if (Directory.Exists(dir))
             {
                 Process.Start(dir);
