@@ -68,13 +68,15 @@ namespace Obremex.Download
             e.DrawBackground();
             e.DrawFocusRectangle();
 
-            System.Drawing.Brush brush = new System.Drawing.SolidBrush(e.ForeColor);
             Template item = cbxTemplate.Items[e.Index] as Template;
             if (item == null)
             {
                 return;
             }
-            e.Graphics.DrawString(item.Name, e.Font, brush, e.Bounds.X, e.Bounds.Y + 3);
+            using (System.Drawing.Brush brush = new System.Drawing.SolidBrush(e.ForeColor))
+            {
+                e.Graphics.DrawString(item.Name, e.Font, brush, e.Bounds.X, e.Bounds.Y + 3);
+            }
         }
 
 
@@ -397,6 +399,9 @@ namespace Obremex.Download
                         p.Start();//启动cmd.exe进程
                         //向cmd窗口发送输入信息
                         p.StandardInput.WriteLine("shutdown -s -t 120");
+                        p.StandardInput.Close();
+                        p.WaitForExit();
+                        p.Close();
                     }
 
                     string dialogPath = "";
@@ -444,6 +449,8 @@ namespace Obremex.Download
                     continue;
                 }
 
+                // 先取状态：分解开始时专辑已选定，下面为其插入的行含“正在下载”的全部专辑
+                SiteStatus status = item.Status;
                 foreach (Set p in item.SelectedSets)
                 {
                     //是否在列表中已经存在                           
@@ -455,7 +462,7 @@ namespace Obremex.Download
                     }
                 }
 
-                switch (item.Status)
+                switch (status)
                 {
                     case SiteStatus.Plan:
                         break;

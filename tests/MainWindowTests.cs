@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Obremex.Download.Core;
 using Obremex.Download.Engine;
@@ -32,18 +33,34 @@ namespace Obremex.Download.Tests
         [Fact]
         public void BatchAddSkipsEmptyLinesAndRefusesOtherSitesAndDuplicates()
         {
+            DragEventArgs file = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "a.txt" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+            DragEventArgs text = new DragEventArgs(new DataObject(DataFormats.Text, "http://item.taobao.com/d.html"), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
             using (Window w = new Window())
             {
                 w.Answer = f =>
                 {
-                    Window.Field<TextBox>(f, "tbxUserInput").Text = "http://item.taobao.com/a.html\r\n \r\nhttp://item.jd.com/1.html\r\nhttp://item.taobao.com/a.html\r\nhttp://item.taobao.com/b.html";
+                    TextBox input = Window.Field<TextBox>(f, "tbxUserInput");
+                    input.Text = "http://item.taobao.com/a.html\r\n \r\nhttp://item.jd.com/1.html\r\nhttp://item.taobao.com/a.html\r\nhttp://item.taobao.com/b.html";
+                    // a dragged file is refused, dragged text is taken
+                    foreach (DragEventArgs drag in new[] { file, text })
+                    {
+                        f.GetType().GetMethod("tbxUserInput_DragEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { input, drag });
+                    }
+                    f.GetType().GetMethod("tbxUserInput_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { input, text });
+                    // typed one character at a time, an address stays on one line
+                    foreach (char c in "http://item.taobao.com/c.html")
+                    {
+                        input.AppendText(c.ToString());
+                    }
                     Window.Field<Button>(f, "btnSave").PerformClick();
                     return DialogResult.None;
                 };
                 w.Click("btnBatchAdd_Click");
                 DataGridView grid = w.Get<DataGridView>("dgvTask");
-                Assert.Equal(new[] { "http://item.taobao.com/a.html", "http://item.taobao.com/b.html" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+                Assert.Equal(new[] { "http://item.taobao.com/a.html", "http://item.taobao.com/b.html", "http://item.taobao.com/d.html", "http://item.taobao.com/c.html" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
                 Assert.Equal(new[] { nameof(NewTaskForm) }, w.Dialogs.Distinct());
+                Assert.Equal(DragDropEffects.None, file.Effect);
+                Assert.Equal(DragDropEffects.Copy, text.Effect);
             }
         }
 

@@ -11,6 +11,7 @@ namespace Obremex.Download.MultiTask
     public class NewTaskForm : Form
     {
         public List<string> site_urls;
+        private int input_length;
         private IContainer components;
         private Button btnSave;
         private Button btnClose;
@@ -59,16 +60,18 @@ namespace Obremex.Download.MultiTask
 
         private void tbxUserInput_TextChanged(object sender, EventArgs e)
         {
-            if (!tbxUserInput.Text.EndsWith("\n"))
+            // 粘贴或拖入（一次多于一个字符）后换行，逐字输入时不换行
+            if (!tbxUserInput.Text.EndsWith("\n") && tbxUserInput.Text.Length > input_length + 1)
             {
                 tbxUserInput.Text += "\n";
                 tbxUserInput.SelectionStart = tbxUserInput.Text.Length;
             }
+            input_length = tbxUserInput.Text.Length;
         }
 
         private void tbxUserInput_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Copy;
+            e.Effect = e.Data.GetDataPresent(DataFormats.Text) ? DragDropEffects.Copy : DragDropEffects.None;
         }
 
         private void tbxUserInput_DragDrop(object sender, DragEventArgs e)
