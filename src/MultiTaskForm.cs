@@ -808,8 +808,8 @@ namespace Obremex.Download
             else if (t0.Number == "0x0010")
             {
                 // 新手高级设置
-                Obremex.Download.Album.Custom.ExpertSettingForm renduiForm = new ExpertSettingForm();
-                if (renduiForm.ShowDialog() == DialogResult.OK)
+                Obremex.Download.Album.Custom.ExpertSettingForm expertForm = new ExpertSettingForm();
+                if (expertForm.ShowDialog() == DialogResult.OK)
                 {
                     this.update_template_list();
                 }

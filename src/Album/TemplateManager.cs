@@ -80,26 +80,26 @@ namespace Obremex.Download.Album
             usableTemplates.Add(new Obremex.Download.Album.Yupoo.YupooCommunityTemplate());
             usableTemplates.Add(new DZTemplate());
 
-            List<Template> usableTemplates1 = new List<Template>();
+            List<Template> licensedTemplates = new List<Template>();
 
-            List<Template> usableTemplates2 = new List<Template>();
+            List<Template> otherTemplates = new List<Template>();
 
             foreach (Template template in usableTemplates)
             {
                 if (OnlyEnableMultiTask && !template.EnabelMultiTask) continue;
                 if (template.HasLicense() && isCheckLicense)
                 {
-                    usableTemplates1.Add(template);
+                    licensedTemplates.Add(template);
                 }
                 else
                 {
-                    usableTemplates2.Add(template);
+                    otherTemplates.Add(template);
                 }
             }
 
             usableTemplates.Clear();
-            usableTemplates.AddRange(usableTemplates1);
-            usableTemplates.AddRange(usableTemplates2);
+            usableTemplates.AddRange(licensedTemplates);
+            usableTemplates.AddRange(otherTemplates);
             return usableTemplates;
         }
 
@@ -107,10 +107,10 @@ namespace Obremex.Download.Album
         {
             List<Template> usableTemplates = new List<Template>();
 
-            string tempTemplatedirectorypath = string.Format(@"{0}\ExpertTemplate", Application.StartupPath);
-            if (Directory.Exists(tempTemplatedirectorypath))
+            string templateDirectoryPath = string.Format(@"{0}\ExpertTemplate", Application.StartupPath);
+            if (Directory.Exists(templateDirectoryPath))
             {
-                DirectoryInfo info = new DirectoryInfo(tempTemplatedirectorypath);
+                DirectoryInfo info = new DirectoryInfo(templateDirectoryPath);
                 FileInfo[] files = info.GetFiles("*.xml");
                 foreach (FileInfo file in files)
                 {
@@ -123,36 +123,36 @@ namespace Obremex.Download.Album
                 }
             }
 
-            usableTemplates.Add((new EasyTemplate()
+            usableTemplates.Add(new EasyTemplate()
             {
                 Name = "简易下载器",
                 Number = "3"
-            }));
-            usableTemplates.Add((new ExpertTemplate()
+            });
+            usableTemplates.Add(new ExpertTemplate()
             {
                 Name = "用户自定义下载器",
                 Number = "15"
-            }));
+            });
 
-            List<Template> usableTemplates1 = new List<Template>();
-            List<Template> usableTemplates2 = new List<Template>();
+            List<Template> licensedTemplates = new List<Template>();
+            List<Template> otherTemplates = new List<Template>();
 
             foreach (Template template in usableTemplates)
             {
                 if (OnlyEnableMultiTask && !template.EnabelMultiTask) continue;
                 if (template.HasLicense() && isCheckLicense)
                 {
-                    usableTemplates1.Add(template);
+                    licensedTemplates.Add(template);
                 }
                 else
                 {
-                    usableTemplates2.Add(template);
+                    otherTemplates.Add(template);
                 }
             }
 
             usableTemplates.Clear();
-            usableTemplates.AddRange(usableTemplates1);
-            usableTemplates.AddRange(usableTemplates2);
+            usableTemplates.AddRange(licensedTemplates);
+            usableTemplates.AddRange(otherTemplates);
             return usableTemplates;
         }
     }
