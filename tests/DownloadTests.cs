@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Obremex.Download.Core;
 using Obremex.Download.Engine;
 using Obremex.Download.UI;
 using Xunit;
@@ -161,7 +162,7 @@ namespace Obremex.Download.Tests
         {
             using (Window w = new Window("Expert"))
             {
-                Obremex.CommonLib.App.Global.config.setValue("compiled_album_mode", "download_all", false);
+                Obremex.CommonLib.App.Global.config.setValue(Const.Key_CompiledAlbumMode, Const.Value_CompiledAlbumMode_DownloadAll, false);
                 ComboBox templates = w.Get<ComboBox>("cbxTemplate");
                 templates.SelectedIndex = templates.Items.Count - 1;
                 w.Answer = f =>

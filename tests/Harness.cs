@@ -28,7 +28,7 @@ namespace Obremex.Download.Tests
 
         private AlbumSite()
         {
-            TcpListenerPort();
+            PickFreePort();
             Url = "http://127.0.0.1:" + port;
             listener.Prefixes.Add("http://+:" + port + "/");
             listener.Start();
@@ -38,7 +38,7 @@ namespace Obremex.Download.Tests
 
         private int port;
 
-        private void TcpListenerPort()
+        private void PickFreePort()
         {
             var l = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
             l.Start();
